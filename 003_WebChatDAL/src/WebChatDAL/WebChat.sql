@@ -1,0 +1,11 @@
+CREATE TABLE IF NOT EXISTS UserStates (Id INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE IF NOT EXISTS UserRoles (Id INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE IF NOT EXISTS FriendsTypes (Id INTEGER PRIMARY KEY, Name TEXT);
+CREATE TABLE IF NOT EXISTS Users (Id INTEGER PRIMARY KEY, LoginId TEXT, LoginPwd TEXT, Name TEXT, UserStateId INT, UserRoleId INT);
+CREATE TABLE IF NOT EXISTS UserFriends (Id INTEGER PRIMARY KEY, UserId INT, FriendId INT, FriendsTypeId INT);
+CREATE TABLE IF NOT EXISTS Messages (Id INTEGER PRIMARY KEY, FromUserId INT, ToUserId INT, RecordTime TEXT, MessageState INT, MessageContent TEXT);
+CREATE TABLE IF NOT EXISTS SysFuns (NodeId INTEGER PRIMARY KEY, ParentNodeId INT, DisplayName TEXT, URL TEXT);
+INSERT OR IGNORE INTO UserStates VALUES (1, '正常'), (2, '冻结');
+INSERT OR IGNORE INTO UserRoles VALUES (1, '普通用户'), (2, '管理员');
+INSERT OR IGNORE INTO FriendsTypes VALUES (1, '好友'), (2, '陌生人');
+INSERT OR IGNORE INTO SysFuns VALUES (1, 0, '聊天', ''), (2, 1, '公共聊天室', 'Chat.aspx'), (3, 0, '用户', ''), (4, 3, '我的好友', 'Friends.aspx');
