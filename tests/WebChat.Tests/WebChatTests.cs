@@ -23,7 +23,7 @@ public class WebChatTests
 
     private static void Post(User from, int toUserId, int state)
     {
-        MessageManager.AddMessage(new Message { FromUser = from, ToUserId = toUserId, RecordTime = DateTime.Now, MessageState = state });
+        Assert.True(MessageManager.AddMessage(new Message { FromUser = from, ToUserId = toUserId, RecordTime = DateTime.Now, MessageState = state }));
     }
 
     [Fact]
