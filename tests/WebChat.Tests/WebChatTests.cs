@@ -30,7 +30,7 @@ public class WebChatTests
     public void RegisterAndLogin()
     {
         Assert.False(UserManager.CheckUserName("tom"));
-        NewUser("Tom");
+        Assert.NotEmpty(NewUser("Tom").LoginPwd);
         Assert.True(UserManager.CheckUserName("tom"));
         Assert.True(UserManager.Login("tom", "", out User user));
         Assert.False(UserManager.Login("tom", "bad", out user));

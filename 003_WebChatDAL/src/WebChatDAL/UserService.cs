@@ -51,14 +51,14 @@ namespace WebChat.DAL
 
         public static bool Login(string loginId, string loginPwd, out User validUser)
         {
-            validUser = GetUsers("WHERE u.LoginId = @loginId AND u.LoginPwd = @loginPwd", new { loginId, loginPwd }).FirstOrDefault();
+            validUser = GetUsers("WHERE u.LoginId = @loginId", new { loginId }).FirstOrDefault(u => BCrypt.Net.BCrypt.Verify(loginPwd, u.LoginPwd));
             return validUser != null;
         }
 
         public static bool AddUser(User user)
         {
             return DBHelper.Connection.Execute("INSERT INTO Users VALUES (NULL, @LoginId, @LoginPwd, @Name, @StateId, @RoleId)",
-                new { user.LoginId, user.LoginPwd, user.Name, StateId = user.UserState.Id, RoleId = user.UserRole.Id }) > 0;
+                new { user.LoginId, LoginPwd = BCrypt.Net.BCrypt.HashPassword(user.LoginPwd), user.Name, StateId = user.UserState.Id, RoleId = user.UserRole.Id }) > 0;
         }
 
         public static string[] GetUsersByPreName(string foreName, int count)
